@@ -21,12 +21,14 @@ public class DirecTVSettingSetTests
         Setting stored = layer.GetSetting("directvtuner1serialport", "COM3");
         stored.Persist();
         DirecTVSettingSet set = LoadTwoCards();
+        TvBusinessLayer.AllCards.Insert(0, new Card { IdCard = 3 });
         stored.Value = "COM9";
         stored.Persist();
         set.SaveSettings();
         Assert.Equal(new[] { "first", "second" }, DirecTVSettingSet.TunerNames);
         Assert.Equal("COM3", layer.GetSetting("directvtuner1serialport", "").Value);
         Assert.Equal("COM1", layer.GetSetting("directvtuner2serialport", "").Value);
+        Assert.Equal("COM1", layer.GetSetting("directvtuner3serialport", "").Value);
     }
 
     [Fact]

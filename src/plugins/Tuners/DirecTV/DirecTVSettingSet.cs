@@ -48,7 +48,7 @@ namespace DirecTV
             TvBusinessLayer layer = new TvBusinessLayer();
 
             foreach (Card card in layer.Cards)
-                _perCardSettings[card.IdCard].SaveSettings(layer, card.IdCard);
+                GetSettings(card.IdCard).SaveSettings(layer, card.IdCard);
         }
 
         public DirecTVSettings GetSettings(int cardId)
